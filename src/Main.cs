@@ -14,9 +14,8 @@ public class Main : MonoBehaviour
 		}		
 		sounder = GetComponent<AudioSource>();
 		SetSoundIcon();
-		int lvl = PlayerPrefs.GetInt("ScaryKrakenLock");
-		if (lvl > 1)
-		GameObject.Find("Ads").GetComponent<Ads>().Show();
+		if (PlayerPrefs.GetInt("ScaryKrakenLock") > 1)
+			GameObject.Find("Ads").GetComponent<Ads>().Show();
 	}
 	
 	public void GoLevels()
